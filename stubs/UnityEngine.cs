@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine's Debug.Log, writing to the console.
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message) => System.Console.WriteLine(message);
+    }
+}
