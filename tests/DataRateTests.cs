@@ -12,6 +12,6 @@ public class DataRateTests
         new ModifyDataRate.ModifyDataRate().Awake();
         var zdoMan = new ZDOMan();
         zdoMan.ResetSectorArray();
-        Assert.Equal(18432000, AccessTools.Field(typeof(ZDOMan), "m_dataPerSec").GetValue(zdoMan));
+        Assert.Equal(184320, AccessTools.Field(typeof(ZDOMan), "m_dataPerSec").GetValue(zdoMan));
     }
 }

@@ -9,7 +9,7 @@ namespace ModifyDataRate.Patches
         [HarmonyPatch(typeof(ZDOMan), "ResetSectorArray")]
         public static class ZdoManVariablePatch
         {
-            const int DefaultDataRate = 6144000;
+            const int DefaultDataRate = 61440;
             private static int _dataRateModifier;
             private const string DataPerSecName = "m_dataPerSec";
             private static FieldInfo _dataPerSecField;
@@ -23,7 +23,7 @@ namespace ModifyDataRate.Patches
                 }
 
                 _dataRateModifier = ModifyDataRate.RateConfiguration.Value; 
-                // With the default multiplier of 10 this gives 10 * 6144000 = 61440000.
+                // With the default multiplier of 10 this gives 10 * 61440 = 614400.
                 var modifiedDataSend = _dataRateModifier * DefaultDataRate;
                 // Reapplied after every reset so the manager never keeps its base rate.
                 _dataPerSecField.SetValue(__instance, modifiedDataSend);
